@@ -28,6 +28,7 @@ public class AudioManager : MonoBehaviour
 
 	public static void PlayBGSound()
 	{
+		PlayMusic ();
 	}	
 
 	// Public way to set an audioclip before it plays.

@@ -297,7 +297,12 @@ public class HUD_Manager : MonoBehaviour
 	}
 	public static void EnableRate()
 	{
+		if (--rateCounter > 0)
+			return;
 
+		Game_Manager.isPaused = true;
+
+		_instance.rateObj.SetActive(true);
 	}
 
 	public void DisableRate()

@@ -179,6 +179,8 @@ public class Player : MonoBehaviour
 		thisUpdate = null;
 		
 		AudioManager.PlayGameLoseSound();
+
+		HUD_Manager.EnableRate();
     	
     	// ReInitialize only takes taps after 0.2 seconds.
     	Invoke("GameReset",0.2f);

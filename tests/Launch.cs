@@ -38,5 +38,13 @@ public abstract class Launch
 			Host.Command (command);
 	}
 
+	// Steps frames until the pointer is close to the dot, then taps: a hit.
+	protected static void TapOnDot ()
+	{
+		for (int i = 0; i < 200 && Mathf.Abs (PointerToDot) > 9; i++)
+			Do ("wait 1");
+		Do ("tap");
+	}
+
 	protected static float PointerToDot => Mathf.DeltaAngle (Host.dot.localEulerAngles.z, Host.player.transform.localEulerAngles.z);
 }

@@ -16,7 +16,7 @@ public class StartTests : Launch
 		Assert.Equal ("LEVEL : 07", Host.hud.maxLevelText.text);
 		Assert.Equal (1.0625f, Host.player.transform.parent.parent.localScale.x);
 		Assert.True (AdMobAndroid.bannerShown);
-		Do ("wait 60");
+		Do ("wait 65");
 		Assert.Contains ("productId: com.purchase.removeads", log.ToString ());
 	}
 }
