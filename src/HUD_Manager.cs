@@ -172,6 +172,7 @@ public class HUD_Manager : MonoBehaviour
 	public void EnableStore ()
 	{
 		storeObj.SetActive (true);
+		LevelUp_Buy_Btn_Select ();
 		Game_Manager.isPaused = true;
 	}
 	

@@ -46,7 +46,13 @@ public class InAppPurchase : MonoBehaviour
 
 	public static void RestoreProducts()
 	{
-		
+		restoreProductsCompleted = delegate(List<IAPProduct> productList)
+		{
+			foreach (IAPProduct product in productList)
+				ProductPurchased_Non_Consumable (product.productId);
+		};
+
+		IAP.restoreProducts (restoreProductsCompleted);
 	}
 
 	public static void PurchaseProduct_Consumable(string productId)
@@ -59,7 +65,18 @@ public class InAppPurchase : MonoBehaviour
 
 			if(didSucceed)
 			{
+				int levelUps = 0;
 
+				switch(productId)
+				{
+					case "com.purchase.1life":	levelUps = 1;	break;
+					case "com.purchase.5life":	levelUps = 5;	break;
+					case "com.purchase.10life":	levelUps = 10;	break;
+				}
+
+				PlayerPrefs.SetInt("Level_Up_Count", PlayerPrefs.GetInt("Level_Up_Count", 0) + levelUps);
+
+				instance._hudManager.LevelUp_Buy_Btn_Select();
 			}
 			
 			if( !didSucceed )
@@ -80,25 +97,31 @@ public class InAppPurchase : MonoBehaviour
 
 			if(didSucceed)
 			{
-
-
-				// Only removeads is handled: the flag persists across launches and the banner is
-				// removed at once.
-				switch(productId)
-				{
-
-					case "com.purchase.removeads":
-
-					PlayerPrefs.SetInt("Remove_Ads_Purchased",1);
-				
-					AdNetwork.DestroyBanner();
-
-					break;
-				}
+				ProductPurchased_Non_Consumable (productId);
 			}
 
 			if( !didSucceed )
 				Debug.Log( "purchase error: " + error );
 		});
+	}
+
+	/// <summary>
+	/// Gives a bought or restored non-consumable its effect.
+	/// </summary>
+	static void ProductPurchased_Non_Consumable(string productId)
+	{
+		// Only removeads is handled: the flag persists across launches and the banner is
+		// removed at once.
+		switch(productId)
+		{
+
+			case "com.purchase.removeads":
+
+			PlayerPrefs.SetInt("Remove_Ads_Purchased",1);
+		
+			AdNetwork.DestroyBanner();
+
+			break;
+		}
 	}
 }
