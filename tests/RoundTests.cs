@@ -55,4 +55,42 @@ public class RoundTests : Launch
 		Assert.False (Host.hud.rateObj.activeSelf);
 		Assert.Equal (levelColour, Host.bg.color);
 	}
+
+	[Fact]
+	public void ClearingTheLevelRaisesItAndTheNextRoundFollows ()
+	{
+		Start ();
+		Do ("tap");
+		TapOnDot ();
+		Assert.Equal (2, PlayerPrefs.GetInt ("CurrentLevel", 1));
+		Assert.Equal (2, PlayerPrefs.GetInt ("MaxLevel", 1));
+		Assert.True (Host.hud.CompleteText.activeSelf);
+		Assert.True (Host.hud.ShareObj.activeSelf);
+		Assert.Equal ("winSound", Host.music.lastOneShot);
+		Assert.Equal (2, Social.scores["YOUR_LEADERBOARD_ID"]);
+		Transform lockTransform = Host.player.transform.parent;
+		Do ("wait 55");
+		Assert.Equal (-500, lockTransform.localPosition.x);
+		Do ("wait 25");
+		Assert.Equal (0, lockTransform.localPosition.x);
+		Assert.Equal ("02", Host.hud.countLabel.text);
+		Assert.False (Host.hud.CompleteText.activeSelf);
+	}
+
+	[Fact]
+	public void TheBackgroundTakesANewColourEveryFiveLevelsAndWrapsAfterTwenty ()
+	{
+		Start ();
+		Color32 first = Host.bg.color;
+		Color32 Level (int level)
+		{
+			PlayerPrefs.SetInt ("CurrentLevel", level);
+			Color_Handler.setBGColor ();
+			return Host.bg.color;
+		}
+		Assert.Equal (first, Level (5));
+		Assert.NotEqual (first, Level (6));
+		Assert.Equal (Level (6), Level (10));
+		Assert.Equal (first, Level (101));
+	}
 }
