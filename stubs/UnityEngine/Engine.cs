@@ -13,9 +13,9 @@ namespace UnityEngine
 		public static Dictionary<string, Action> scenes = new Dictionary<string, Action> ();
 		public static bool touch, quit;
 		public static KeyCode? key;
-		static int frames;
+		internal static int frames;
 		internal static List<Object> objects = new List<Object> ();
-		internal static List<(MonoBehaviour behaviour, string method, float time)> invokes = new List<(MonoBehaviour, string, float)> ();
+		internal static List<(MonoBehaviour behaviour, string method, int frame)> invokes = new List<(MonoBehaviour, string, int)> ();
 
 		public static void Load (string scene)
 		{
@@ -38,7 +38,7 @@ namespace UnityEngine
 		/// </summary>
 		public static void Frame ()
 		{
-			Time.time = frames++ * Time.deltaTime;
+			Time.time = ++frames * Time.deltaTime;
 			MonoBehaviour[] all = objects.OfType<MonoBehaviour> ().ToArray ();
 			foreach (MonoBehaviour b in all.Where (b => !b.awake))
 			{
@@ -56,7 +56,7 @@ namespace UnityEngine
 				if (b.Runs)
 					b.Call ("Update");
 			foreach (var due in invokes.ToArray ())
-				if (due.time <= Time.time && invokes.Remove (due) && !due.behaviour.destroyed)
+				if (due.frame <= frames && invokes.Remove (due) && !due.behaviour.destroyed)
 					due.behaviour.Call (due.method);
 			touch = false;
 			key = null;

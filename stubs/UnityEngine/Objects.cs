@@ -90,7 +90,7 @@ namespace UnityEngine
 
 	/// <summary>
 	/// The engine calls Awake, OnEnable, Start, Update and OnDisable by name (see Engine.Frame);
-	/// Invoke calls a method by name after the given seconds.
+	/// Invoke calls a method by name after the given seconds, counted in whole frames.
 	/// </summary>
 	public class MonoBehaviour : Component
 	{
@@ -112,7 +112,7 @@ namespace UnityEngine
 
 		internal bool Runs => !destroyed && on && gameObject.activeSelf;
 
-		public void Invoke (string methodName, float time) => Engine.invokes.Add ((this, methodName, Time.time + time));
+		public void Invoke (string methodName, float time) => Engine.invokes.Add ((this, methodName, Engine.frames + (int)Math.Round (time / Time.deltaTime)));
 
 		internal void Call (string method) => GetType ().GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke (this, null);
 	}
