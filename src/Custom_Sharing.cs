@@ -19,12 +19,12 @@ public class Custom_Sharing : MonoBehaviour
 #if UNITY_ANDROID
 		Debug.Log("Share called Done");
 		// Encode texture into PNG
-		byte[] bytes1 = iconShare.EncodeToPNG();
+		byte[] bytes = iconShare.EncodeToPNG();
 		string filelocation = Application.persistentDataPath + "/screenshot.png";
 		
 		if (!File.Exists(filelocation))
 		{
-			File.WriteAllBytes (filelocation, bytes1);
+			File.WriteAllBytes (filelocation, bytes);
 		}
 		
 		string shareMessage = "I have cleared : " + PlayerPrefs.GetInt ("MaxLevel", 0) + " Levels in Smash The Lock\n\n";

@@ -31,6 +31,6 @@ public class Game_Manager : MonoBehaviour
 	public static void StartGame()
 	{
 		_instance._hudManager.Initialize();
-		_instance._player.Initilize();
+		_instance._player.Initialize();
 	}
 }

@@ -67,7 +67,7 @@ public class Player : MonoBehaviour
         }
     }
 	
-	public void Initilize()
+	public void Initialize()
 	{
 		if (Game_Manager.isPaused)
 			return;
