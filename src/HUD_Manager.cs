@@ -225,30 +225,18 @@ public class HUD_Manager : MonoBehaviour
 	public void LevelUp1()
 	{
 		
-		string productId = string.Empty;
-		
-		productId = "com.purchase.1life";
-		
-		InAppPurchase.PurchaseProduct_Consumable (productId);
+		InAppPurchase.PurchaseProduct_Consumable ("com.purchase.1life");
 	}
 
 	public void LevelUp5()
 	{
 
-		string productId = string.Empty;
-		
-		productId = "com.purchase.5life";
-		
-		InAppPurchase.PurchaseProduct_Consumable (productId);
+		InAppPurchase.PurchaseProduct_Consumable ("com.purchase.5life");
 	}
 	public void LevelUp10()
 	{
 
-		string productId = string.Empty;
-		
-		productId = "com.purchase.10life";
-		
-		InAppPurchase.PurchaseProduct_Consumable (productId);
+		InAppPurchase.PurchaseProduct_Consumable ("com.purchase.10life");
 	}
 
 	public void RemoverAds()
