@@ -37,7 +37,7 @@ public class AdNetwork : MonoBehaviour
 
 		// Returns unless at least 60 seconds have passed since the last show attempt or since
 		// Start.
-		if( (float)(System.DateTime.Now - _dateTime).TotalSeconds < 60f)
+		if( (System.DateTime.Now - _dateTime).TotalSeconds < 60)
 			return;
 
 		// The clock resets before the readiness check, so an attempt with no loaded ad still

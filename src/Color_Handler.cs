@@ -4,8 +4,8 @@ public class Color_Handler : MonoBehaviour
 {
 	public UISprite 	_bgObject;
 	private static Color_Handler _instance;
-	public UnityEngine.Color32[] 	_colorsArray;
-	public UnityEngine.Color32 		_redColor;
+	public Color32[] 	_colorsArray;
+	public Color32 		_redColor;
 
 
 

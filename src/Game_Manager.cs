@@ -23,7 +23,7 @@ public class Game_Manager : MonoBehaviour
 		StartGame();
 
 		// Scale follows aspect ratio plus 0.5: a 1080x1920 screen gives 0.5625 + 0.5 = 1.0625.
-		float ratio = (float)Screen.width / (float)Screen.height + 0.5f;
+		float ratio = (float)Screen.width / Screen.height + 0.5f;
 
 		_gameArea.transform.localScale = new Vector3(ratio, ratio, ratio);
 	}

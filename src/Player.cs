@@ -84,8 +84,8 @@ public class Player : MonoBehaviour
 		AdNetwork.Request_Admob_Ad(); //Request Admob AD
 		
 		CollectibleChild.localScale = Vector3.zero;
-		(CollectibleChild.GetComponent<TweenScale>()).tweenFactor = 0; 
-		(CollectibleChild.GetComponent<TweenScale>()).enabled =true;
+		CollectibleChild.GetComponent<TweenScale>().tweenFactor = 0; 
+		CollectibleChild.GetComponent<TweenScale>().enabled =true;
 		transform.localEulerAngles = Vector3.zero;
 		// Range is int and max-exclusive, so the target starts 35 to 145 degrees away, on the spin
 		// side.
@@ -124,14 +124,14 @@ public class Player : MonoBehaviour
 					thisUpdate = null;
 					
 					AudioManager.PlayGameWinSound();
-                    (transform.parent.GetComponent<ShakeEffect>()).GameWinTween();
+                    transform.parent.GetComponent<ShakeEffect>().GameWinTween();
 					HUD_Manager.EnableShare();
                     Leaderboard.SendScoreLeaderboard(PlayerPrefs.GetInt("MaxLevel",1));
 				}
 				else
 				{					
-					(CollectibleChild.GetComponent<TweenScale>()).tweenFactor = 0; 
-					(CollectibleChild.GetComponent<TweenScale>()).enabled =true;
+					CollectibleChild.GetComponent<TweenScale>().tweenFactor = 0; 
+					CollectibleChild.GetComponent<TweenScale>().enabled =true;
 				}
 			}
 			else
@@ -173,7 +173,7 @@ public class Player : MonoBehaviour
 		//Show Admob AD.
 		AdNetwork.Show_Admob_Ad();
 		
-		(transform.parent.GetComponent<ShakeEffect>()).EnableShake();
+		transform.parent.GetComponent<ShakeEffect>().EnableShake();
 		Color_Handler.SetGameOverColor();
 
 		thisUpdate = null;
