@@ -29,10 +29,7 @@ public class Color_Handler : MonoBehaviour
 
 
 		// Wraps the index into 0-19, so _colorsArray needs 20 entries.
-		for(; roundedLevel >= 20; roundedLevel -= 20)
-		{
-			// nothing here
-		}
+		roundedLevel %= 20;
 
 		_instance._bgObject.color 	= _instance._colorsArray[roundedLevel] ;
 	}
